@@ -164,6 +164,7 @@ namespace Grandia2Launcher
             file.WriteLine("video_fullscreen = " + BoolToParamValue(video_fullscreen));
             file.WriteLine("video_aspectratio = " + BoolToParamValue(video_aspectratio));
             file.WriteLine("video_vsync = " + BoolToParamValue(video_vsync));
+            file.WriteLine("video_widescreen = " + BoolToParamValue(video_widescreen));
             file.WriteLine("");
 
             file.WriteLine("#Keyboard Mappings");
