@@ -34,7 +34,7 @@ namespace SlimDX.DirectInput
 
 namespace SlimDX.XInput
 {
-    public enum UserIndex { One, Two, Three, Four }
+    public enum UserIndex { One }
 
     [Flags]
     public enum GamepadButtonFlags
