@@ -22,6 +22,7 @@ namespace Grandia2Launcher
             {
                 deviceInstance = device;
             }
+            dinput.Dispose();
         }
         public bool Connected
         {

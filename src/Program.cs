@@ -82,12 +82,14 @@ namespace Grandia2Launcher
             // Without Manual, the start position setting would override the copied Location when
             // the form is first shown.
             forms[nextIndex].StartPosition = FormStartPosition.Manual;
-            // A new handler is attached on every call and none is removed. After several switches,
-            // closing the form fires each one.
-            forms[nextIndex].FormClosing += (param0, param1) =>
+            // The handler removes itself when it fires, so each switch leaves none behind.
+            FormClosingEventHandler onClosing = null;
+            onClosing = (param0, param1) =>
             {
+                forms[nextIndex].FormClosing -= onClosing;
                 forms[currentIndex].Show();
             };
+            forms[nextIndex].FormClosing += onClosing;
             forms[nextIndex].Show();
             forms[currentIndex].Hide();
         }
@@ -169,6 +171,8 @@ namespace ResourceLoading {
                     {
                         dictResources.Add(dictionaryEnum.Key, dictionaryEnum.Value);
                     }
+                    // The table holds the values now, so the set and the stream it reads are closed.
+                    oResourceSet.Close();
 
                     // This tells us whether or not there are any resources
                     // for the specified form.

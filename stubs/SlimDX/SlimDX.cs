@@ -17,8 +17,15 @@ namespace SlimDX.DirectInput
     {
     }
 
-    public class DirectInput
+    public class DirectInput : IDisposable
     {
+        /// <summary>
+        /// There is no native object to release.
+        /// </summary>
+        public void Dispose()
+        {
+        }
+
         /// <summary>
         /// One game controller while the pad file exists, none otherwise.
         /// </summary>
