@@ -54,8 +54,7 @@ namespace Grandia2Launcher
 
             lastPacket = state.PacketNumber;
 
-            Gamepad gamrepad = state.Gamepad;
-            buttons = gamrepad.Buttons;
+            buttons = state.Gamepad.Buttons;
         }
     }
 }
