@@ -84,7 +84,7 @@ namespace Grandia2Launcher
             forms[nextIndex].StartPosition = FormStartPosition.Manual;
             // The handler removes itself when it fires, so each switch leaves none behind.
             FormClosingEventHandler onClosing = null;
-            onClosing = (param0, param1) =>
+            onClosing = (sender, e) =>
             {
                 forms[nextIndex].FormClosing -= onClosing;
                 forms[currentIndex].Show();
@@ -227,12 +227,12 @@ namespace ResourceLoading {
                     }
                     // Suspend layout on all of the 
                     // fields so that the localized resources won't force anything out of layout.
-                    int i_size;
+                    int iSuspendIndex;
                     // Only controls with child controls are suspended. The same test in the resume
                     // loop keeps every Suspend paired with a Resume.
-                    for (i_size = 0; i_size < arrFieldInfo.Length; i_size++)
+                    for (iSuspendIndex = 0; iSuspendIndex < arrFieldInfo.Length; iSuspendIndex++)
                     {
-                        FieldInfo oFieldInfoCurrent = arrFieldInfo[i_size];
+                        FieldInfo oFieldInfoCurrent = arrFieldInfo[iSuspendIndex];
                         if (oFieldInfoCurrent.FieldType.IsClass)
                         {
                             object oFieldInstance;
